@@ -41,12 +41,13 @@ namespace SolriVo.Host64.Tests
                 new InvalidOperationException("B-text", new ArgumentException("C-text")));
 
             logger.LogInfo("info-entry");
-            logger.LogWarning("warning-entry");
+            logger.LogWarning("warning-entry", new TimeoutException("W-text"));
             logger.LogError("error-entry", exception);
 
             var log = ReadLog(logger.GetLoggerLocation());
             Assert.Contains("Informational All SolriVo: info-entry", log);
             Assert.Contains("Warning All SolriVo: warning-entry", log);
+            Assert.Contains("System.TimeoutException: W-text", log);
             Assert.Contains("Error All SolriVo: error-entry", log);
             Assert.Contains("System.ApplicationException: A-text", log);
             Assert.Contains("InnerException: System.InvalidOperationException: B-text", log);

@@ -94,6 +94,6 @@ namespace SolriVo.Host64.Services.LoggingService.InfraLogWriter
         /// <summary>
         /// This category is used for searching or storing all values in persitent memory
         /// </summary>
-        All = 0xFF0FFFFF,
+        All = 0xFFFFFFFF,
     }
 }

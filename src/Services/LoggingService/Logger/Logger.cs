@@ -53,7 +53,8 @@ namespace SolriVo.Host64.Services.LoggingService.Logger
         /// <inheritdoc />
         public void LogWarning(string message, Exception exception = null)
         {
-            RollingFileWriter.Write(message, Originator, Severity.Warning, Category.All);
+            var entry = exception == null ? message : FormatMessage(message, exception);
+            RollingFileWriter.Write(entry, Originator, Severity.Warning, Category.All);
         }
 
         private string FormatMessage(string message, Exception exception)
