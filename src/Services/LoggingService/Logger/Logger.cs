@@ -67,7 +67,7 @@ namespace SolriVo.Host64.Services.LoggingService.Logger
             while (exception?.InnerException != null)
             {
                 error += $"{Environment.NewLine}{Environment.NewLine}InnerException: {exception.InnerException}";
-                exception = exception.InnerException as Exception;
+                exception = exception.InnerException;
             }
 
             return error;
